@@ -1,0 +1,27 @@
+// Stand-in for Boo's runtime (Boo.Lang.Runtime), which no registry serves: the dynamic helpers that
+// the scripts' compiled Boo and UnityScript code calls.
+using System;
+using System.Collections;
+
+namespace Boo.Lang.Runtime
+{
+	public static class RuntimeServices
+	{
+		public static bool ToBool (object value) => value is bool flag ? flag : value != null;
+
+		public static int UnboxInt32 (object value) => Convert.ToInt32(value);
+
+		/// <summary>
+		/// With no member name, indexes the target itself.
+		/// </summary>
+		public static object GetSlice (object target, string name, object[] args)
+		{
+			var list = (IList)(name == string.Empty ? target : target.GetType().GetProperty(name).GetValue(target));
+			return list[Convert.ToInt32(args[0])];
+		}
+
+		public static object Coerce (object value, Type toType) => value == null || toType.IsInstanceOfType(value) ? value : Convert.ChangeType(value, toType);
+
+		public static string op_Addition (string lhs, string rhs) => lhs + rhs;
+	}
+}
