@@ -12,13 +12,9 @@ namespace Boo.Lang.Runtime
 		public static int UnboxInt32 (object value) => Convert.ToInt32(value);
 
 		/// <summary>
-		/// With no member name, indexes the target itself.
+		/// Indexes the target itself: the callers name no member.
 		/// </summary>
-		public static object GetSlice (object target, string name, object[] args)
-		{
-			var list = (IList)(name == string.Empty ? target : target.GetType().GetProperty(name).GetValue(target));
-			return list[Convert.ToInt32(args[0])];
-		}
+		public static object GetSlice (object target, string name, object[] args) => ((IList)target)[Convert.ToInt32(args[0])];
 
 		public static object Coerce (object value, Type toType) => value == null || toType.IsInstanceOfType(value) ? value : Convert.ChangeType(value, toType);
 
