@@ -17,13 +17,15 @@ public class switchplanet : MonoBehaviour
 		autosave saveScript = (autosave) save.GetComponent(typeof(autosave));
 		int selectedPlanet = planet;
 		if (selectedPlanet == 1) {
-			// Disabled to stop repeat clicks; Update turns it back on once the timer runs below
-			// zero.
+			// Disabled to stop repeat clicks; Update turns it back on once the timer, restarted
+			// here, runs below zero.
 			collider.enabled = false;
+			timer = 3.0f;
 			saveScript.SaveSettings();
 			sceneEnding = "One";	
 		} else if (selectedPlanet == 2) {
 			collider.enabled = false;
+			timer = 3.0f;
 			saveScript.SaveSettings();
 			sceneEnding = "Two";
 		}

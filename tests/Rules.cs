@@ -53,6 +53,7 @@ public class Rules : Play
 		Assert.True(Get<Collider>("PlanetOne").enabled);
 		Assert.Equal("Zero", Get<switchplanet>("PlanetOne").sceneEnding);
 		Assert.Equal(0, PlayerPrefs.GetFloat("SpiritPerTick"));
+		Do("wait 3");
 		addSpirit.spirit = 4;
 		Do("click PlanetTwo");
 		addSpirit.spirit = 9;
