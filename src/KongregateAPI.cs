@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityScript.Lang;
 
@@ -20,30 +19,11 @@ public class KongregateAPI : MonoBehaviour
 	{
 		isKongregate = true;
 		Debug.Log("ON KONG");
-		object userInfo = UnityRuntimeServices.Invoke (userInfoString, "Split", new object[] {
-			'|'
-		}, typeof(MonoBehaviour));
-		// Field 0 is parsed to an int, and fields 1 and 2 are coerced to strings before they are
-		// stored.
-		userId = RuntimeServices.UnboxInt32 (UnityRuntimeServices.Invoke (typeof(UnityBuiltins), "parseInt", new object[] {
-			RuntimeServices.GetSlice (userInfo, string.Empty, new object[] {
-				0
-			})
-		}, typeof(MonoBehaviour)));
-		object userName = RuntimeServices.GetSlice (userInfo, string.Empty, new object[] {
-			1
-		});
-		if (!(userName is string)) {
-			userName = RuntimeServices.Coerce (userName, typeof(string));
-		}
-		username = (string)userName;
-		object authToken = RuntimeServices.GetSlice (userInfo, string.Empty, new object[] {
-			2
-		});
-		if (!(authToken is string)) {
-			authToken = RuntimeServices.Coerce (authToken, typeof(string));
-		}
-		gameAuthToken = (string)authToken;
+		string[] userInfo = ((string)userInfoString).Split('|');
+		// Field 0 is parsed to an int, and fields 1 and 2 are stored as strings.
+		userId = UnityBuiltins.parseInt(userInfo[0]);
+		username = userInfo[1];
+		gameAuthToken = userInfo[2];
 	}
 	
 	/// <summary>
@@ -55,6 +35,6 @@ public class KongregateAPI : MonoBehaviour
 		DontDestroyOnLoad (this);
 		// The string 'KongregateAPI' must match this GameObject's name, or the callback is never
 		// delivered.
-		Application.ExternalEval (RuntimeServices.op_Addition (RuntimeServices.op_Addition ("if(typeof(kongregateUnitySupport) != 'undefined'){", " kongregateUnitySupport.initAPI('KongregateAPI', 'OnKongregateAPILoaded');"), "}"));
+		Application.ExternalEval ("if(typeof(kongregateUnitySupport) != 'undefined'){ kongregateUnitySupport.initAPI('KongregateAPI', 'OnKongregateAPILoaded');}");
 	}
 }
