@@ -113,7 +113,7 @@ public class Buy : MonoBehaviour
 			
 			// The int overload of Random.Range excludes the upper bound, so rand is 1 to 9, which
 			// matches the nine cases in each switch.
-			rand = Mathf.RoundToInt(UnityEngine.Random.Range(1,10));
+			rand = UnityEngine.Random.Range(1,10);
 			Debug.Log(rand);
 			
 			// These comparisons match against the GameObject name exactly, so renaming a button in

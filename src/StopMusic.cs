@@ -18,14 +18,12 @@ public class StopMusic : MonoBehaviour
 	/// </summary>
 	public virtual void OnClick ()
 	{
-		bool playingState = true;
-		bool playing = MusicPlaying;
-		if (!playing)
+		if (!MusicPlaying)
 		{
 			BackgroundAudio.audio.mute = false;
 			MusicPlaying = true;
 		}
-		else if (playing == playingState)
+		else
 		{
 			BackgroundAudio.audio.mute = true;
 			MusicPlaying = false;

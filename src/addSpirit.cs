@@ -36,10 +36,9 @@ public class addSpirit : MonoBehaviour
 		// A bonus above 1 decays toward 1 at a rate of about half its excess per second.
 		bonusActive = Mathf.Lerp(bonusActive, 1.0f, 0.5f*Time.deltaTime);
 
-		float randomTime = default(float);
 		// With the int overload, values run from 0 to 9001, so only 9001 passes the check. That
 		// gives about a 1 in 9002 chance each physics step to show the booster.
-		randomTime = UnityEngine.Random.Range(0, 9002);
+		float randomTime = UnityEngine.Random.Range(0, 9002);
 
 		if (randomTime > 9000 && !spiritBooster.activeInHierarchy)
 		{

@@ -15,15 +15,14 @@ public class switchplanet : MonoBehaviour
     /// </summary>
     public void OnClick () {
 		autosave saveScript = (autosave) save.GetComponent(typeof(autosave));
-		int selectedPlanet = planet;
-		if (selectedPlanet == 1) {
+		if (planet == 1) {
 			// Disabled to stop repeat clicks; Update turns it back on once the timer, restarted
 			// here, runs below zero.
 			collider.enabled = false;
 			timer = 3.0f;
 			saveScript.SaveSettings();
 			sceneEnding = "One";	
-		} else if (selectedPlanet == 2) {
+		} else if (planet == 2) {
 			collider.enabled = false;
 			timer = 3.0f;
 			saveScript.SaveSettings();

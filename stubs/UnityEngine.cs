@@ -248,7 +248,6 @@ namespace UnityEngine
 	{
 		public static float Abs (float f) => Math.Abs(f);
 		public static float Round (float f) => (float)Math.Round(f);
-		public static int RoundToInt (float f) => (int)Math.Round(f);
 		public static float Clamp (float value, float min, float max) => Math.Min(Math.Max(value, min), max);
 
 		/// <summary>
