@@ -447,7 +447,7 @@ public class Buy : MonoBehaviour
 		var speed = 0.25f;
 		//////Atmosphere/////////////////////////
 		var atmo = float.Parse(numAtmospheres.text);
-		var lamp = float.Parse(numLand.text);
+		var lands = float.Parse(numLand.text);
 		
 		
 		// The light eases toward atmo/30 but stops updating once it reaches 0.8. It never dims
@@ -459,19 +459,19 @@ public class Buy : MonoBehaviour
 		/////LAND///////////////////////////////
 		if (LandMass.transform.localScale.x < 9.56f)
 		{
-			var xx = Mathf.Lerp(LandMass.transform.localScale.x, 8.15f+lamp/10, speed*Time.deltaTime);
+			var xx = Mathf.Lerp(LandMass.transform.localScale.x, 8.15f+lands/10, speed*Time.deltaTime);
 			// Each axis is read, changed and written back separately because localScale returns a
 			// copy of the vector.
 			var land = LandMass.transform.localScale;
 			land.x = xx;
 			LandMass.transform.localScale = land;
 			
-			var yy = Mathf.Lerp(LandMass.transform.localScale.y, 8.15f+lamp/10, speed*Time.deltaTime);
+			var yy = Mathf.Lerp(LandMass.transform.localScale.y, 8.15f+lands/10, speed*Time.deltaTime);
 			var land1 = LandMass.transform.localScale;
 			land1.y = yy;
 			LandMass.transform.localScale = land1;
 			
-			var zz = Mathf.Lerp(LandMass.transform.localScale.z, 8.15f+lamp/10, speed*Time.deltaTime);
+			var zz = Mathf.Lerp(LandMass.transform.localScale.z, 8.15f+lands/10, speed*Time.deltaTime);
 			var land2 = LandMass.transform.localScale;
 			land2.z = zz;
 			LandMass.transform.localScale = land2;
@@ -507,21 +507,21 @@ public class Buy : MonoBehaviour
 		}
 		
 		////////TEMPLES////////////////
-		var temps = float.Parse(numTemples.text);
+		var temples = float.Parse(numTemples.text);
 		// The target is 6.5 + temples/3. The 9.3 cap is crossed at about 9 temples.
 		if (TempleMass.transform.localScale.x < 9.3f)
 		{
-			var xx3 = Mathf.Lerp(TempleMass.transform.localScale.x, 6.5f+temps/3, speed*Time.deltaTime);
+			var xx3 = Mathf.Lerp(TempleMass.transform.localScale.x, 6.5f+temples/3, speed*Time.deltaTime);
 			var temple = TempleMass.transform.localScale;
 			temple.x = xx3;
 			TempleMass.transform.localScale = temple;
 			
-			var yy3 = Mathf.Lerp(TempleMass.transform.localScale.y, 6.5f+temps/3, speed*Time.deltaTime);
+			var yy3 = Mathf.Lerp(TempleMass.transform.localScale.y, 6.5f+temples/3, speed*Time.deltaTime);
 			var temple1 = TempleMass.transform.localScale;
 			temple1.y = yy3;
 			TempleMass.transform.localScale = temple1;
 			
-			var zz3 = Mathf.Lerp(TempleMass.transform.localScale.z, 6.5f+temps/3, speed*Time.deltaTime);
+			var zz3 = Mathf.Lerp(TempleMass.transform.localScale.z, 6.5f+temples/3, speed*Time.deltaTime);
 			var temple2 = TempleMass.transform.localScale;
 			temple2.z = zz3;
 			TempleMass.transform.localScale = temple2;

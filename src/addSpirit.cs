@@ -16,7 +16,7 @@ public class addSpirit : MonoBehaviour
 	[NonSerialized]
 	public static double spiritTimer;
 	[NonSerialized]
-	public static float bonusActive = 1.0f;
+	public static float bonusMultiplier = 1.0f;
 	[NonSerialized]
 	public static float spiritBoost = 1.0f;
 	[NonSerialized]
@@ -34,7 +34,7 @@ public class addSpirit : MonoBehaviour
 	public virtual void FixedUpdate ()
 	{		
 		// A bonus above 1 decays toward 1 at a rate of about half its excess per second.
-		bonusActive = Mathf.Lerp(bonusActive, 1.0f, 0.5f*Time.deltaTime);
+		bonusMultiplier = Mathf.Lerp(bonusMultiplier, 1.0f, 0.5f*Time.deltaTime);
 
 		// With the int overload, values run from 0 to 9001, so only 9001 passes the check. That
 		// gives about a 1 in 9002 chance each physics step to show the booster.
@@ -54,9 +54,9 @@ public class addSpirit : MonoBehaviour
 		// second. The label shows ×3 as an approximation.
 		if (spiritTimer >= 0.1f)
 		{
-			Debug.Log(bonusActive);
-			spirit += spiritPerTick / 3 * bonusActive * spiritBoost;
-			spiritLabel.text = Mathf.Round((float)spirit).ToString("n0") + "\n" + (spiritBoost * bonusActive *  (spiritPerTick * 3)).ToString("n1") + "/sec";
+			Debug.Log(bonusMultiplier);
+			spirit += spiritPerTick / 3 * bonusMultiplier * spiritBoost;
+			spiritLabel.text = Mathf.Round((float)spirit).ToString("n0") + "\n" + (spiritBoost * bonusMultiplier *  (spiritPerTick * 3)).ToString("n1") + "/sec";
 			
 			spiritTimer = 0;
 		}

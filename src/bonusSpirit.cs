@@ -21,7 +21,7 @@ public class bonusSpirit : MonoBehaviour
     public void OnMouseDown() {
 	    Debug.Log("clicked");
 	    gameObject.SetActive(false);
-	    // Clicking sets the shared bonus flag read by addSpirit.
-	    addSpirit.bonusActive = 3;	
+	    // Clicking sets the shared bonus multiplier read by addSpirit.
+	    addSpirit.bonusMultiplier = 3;	
 	}
 }

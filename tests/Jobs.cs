@@ -87,9 +87,9 @@ public class Jobs : Play
 		pickup.SetActive(true);
 		Do("click SpiritBooster");
 		Assert.False(pickup.activeSelf);
-		Assert.InRange(addSpirit.bonusActive, 2.9f, 2.99f);
+		Assert.InRange(addSpirit.bonusMultiplier, 2.9f, 2.99f);
 		Do("wait 10");
-		Assert.InRange(addSpirit.bonusActive, 1.001f, 1.1f);
+		Assert.InRange(addSpirit.bonusMultiplier, 1.001f, 1.1f);
 	}
 
 	[Fact]

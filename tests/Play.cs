@@ -20,7 +20,7 @@ public abstract class Play
 		CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 		PlayerPrefs.DeleteAll();
 		Engine.objects.Clear();
-		addSpirit.bonusActive = 1;
+		addSpirit.bonusMultiplier = 1;
 		addSpirit.spiritBoost = 1;
 		addSpirit.spiritTimer = 0;
 		Console.SetOut(page);
